@@ -1,0 +1,8 @@
+namespace IAP
+{
+	public enum GameItemID
+	{
+		Coins,
+		Fuel
+	}
+}
