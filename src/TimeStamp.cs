@@ -21,9 +21,9 @@ public class TimeStamp : UnityEngine.MonoBehaviour
         SceneManager.sceneLoaded += SceneManager_sceneLoaded;
     }
 
-    void SceneManager_sceneLoaded( Scene arg0, LoadSceneMode arg1 )
+    void SceneManager_sceneLoaded( Scene scene, LoadSceneMode mode )
     {
-        UnityEngine.Debug.LogError( " ___xx___xx__ Scene Loaded:" + arg0.name + " time:" +
+        UnityEngine.Debug.LogError( " ___xx___xx__ Scene Loaded:" + scene.name + " time:" +
             UnityEngine.Time.realtimeSinceStartup + ":" );
     }
 }
