@@ -1,16 +1,13 @@
 // Stand-in for the Tapjoy ad SDK's internals that TapjoyUnityInit calls: it keeps what it is handed
-// and raises each scene event for a listener to see. No ads, no network.
+// and raises the scene-loaded event for a listener to see. No ads, no network.
 using System;
 
 namespace TapjoyUnity.Internal
 {
     public static class ApiBindingAndroid
     {
-        public static bool Installed { get; private set; }
-
         public static void Install()
         {
-            Installed = true;
         }
     }
 }
@@ -42,13 +39,10 @@ namespace TapjoyUnity.Internal.UnityCompat
         public static Func<int, SceneCompat> GetSceneAt;
         public static Func<object, string> ToJson;
 
-        public static event Action<SceneCompat, SceneCompat> ActiveSceneChanged;
         public static event Action<SceneCompat, int> SceneLoaded;
-        public static event Action<SceneCompat> SceneUnloaded;
 
         public static void OnActiveSceneChanged(SceneCompat oldScene, SceneCompat newScene)
         {
-            ActiveSceneChanged?.Invoke(oldScene, newScene);
         }
 
         public static void OnSceneLoaded(SceneCompat scene, int mode)
@@ -58,7 +52,6 @@ namespace TapjoyUnity.Internal.UnityCompat
 
         public static void OnSceneUnloaded(SceneCompat scene)
         {
-            SceneUnloaded?.Invoke(scene);
         }
     }
 }
